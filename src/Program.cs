@@ -20,7 +20,9 @@ namespace CalvaVik.ImageResizer
 
             // The input folder is found next to the executable, not in the current working
             // directory. Launching the tool from elsewhere still reads the same Input folder.
-            string currentDirectory = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName) + @"\Input\";
+            // The program's own folder is taken from the AppDomain: under Mono the process's main
+            // module is the runtime, not the program.
+            string currentDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Input");
 
             // All subfolders are searched, so photos can be grouped in nested folders under Input.
             var allFiles = Directory.GetFiles(currentDirectory, "*.*", SearchOption.AllDirectories);
@@ -41,11 +43,11 @@ namespace CalvaVik.ImageResizer
                     file.ToLower().Contains("png") ||
                     file.ToLower().Contains("bmp"))
                 {
-                    // The code is the file name after the last backslash, with the backslash
-                    // dropped, cut to its first five characters and prefixed with "38100-". For
-                    // example, "...\Input\12345_front.jpg" gives "38100-12345". A file name
-                    // shorter than five characters makes Substring throw and stops the whole run.
-                    string sku = "38100-" + file.Substring(file.LastIndexOf(@"\"), file.Length - file.LastIndexOf(@"\")).Replace(@"\", "").Substring(0, 5);
+                    // The code is the file name without its folders, whatever the separator, cut
+                    // to its first five characters and prefixed with "38100-". For example,
+                    // "...\Input\12345_front.jpg" gives "38100-12345". A file name shorter than
+                    // five characters makes Substring throw and stops the whole run.
+                    string sku = "38100-" + Path.GetFileName(file).Substring(0, 5);
 
                     // Single quotes are doubled so that an apostrophe in the file name cannot
                     // break the RowFilter expression. The lookup is an exact match on the "sku"
@@ -92,7 +94,7 @@ namespace CalvaVik.ImageResizer
                         switch (pillar)
                         {
                             case "1":
-                                pillar = "Adult";
+                                pillar = "Focus";
                                 break;
                             case "2":
                                 pillar = "Savor";
