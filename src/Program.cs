@@ -3,7 +3,6 @@ namespace CalvaVik.ImageResizer
     using System;
     using System.Collections.ObjectModel;
     using System.Data;
-    using System.Diagnostics;
     using System.IO;
     using System.Linq;
     using System.Text;
