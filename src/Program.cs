@@ -34,13 +34,12 @@ namespace CalvaVik.ImageResizer
 
             foreach (var file in allFiles)
             {
-                // The match runs on the whole lowercased path, not just the extension. A folder or
-                // file name that contains "png" or "jpg" anywhere passes this test, and "JPG"
-                // passes as well because of ToLower.
-                if (file.ToLower().Contains("jpg") ||
-                    file.ToLower().Contains("gif") ||
-                    file.ToLower().Contains("png") ||
-                    file.ToLower().Contains("bmp"))
+                // The match runs on the lowercased extension alone, so a folder named "png" does
+                // not let its other files through, and "JPG" passes because of ToLower.
+                if (Path.GetExtension(file).ToLower().Contains("jpg") ||
+                    Path.GetExtension(file).ToLower().Contains("gif") ||
+                    Path.GetExtension(file).ToLower().Contains("png") ||
+                    Path.GetExtension(file).ToLower().Contains("bmp"))
                 {
                     // The code is the file name without its folders, whatever the separator, cut
                     // to its first five characters and prefixed with "38100-". For example,
@@ -122,13 +121,13 @@ namespace CalvaVik.ImageResizer
                         // Each photo is written in twelve variants. Every path follows the pattern
                         // pet\device\density\size\form\pillar, and these paths must match the tree
                         // that CreateFolderStructure builds.
-                        ImageResizingBusinessLogic.DrawFullSize(file, petType + @"\Desktop\Normal\Large\" + form + @"\" + pillar + @"\");
+                        ImageResizingBusinessLogic.DrawThumbnailHalfSize(file, petType + @"\Desktop\Normal\Large\" + form + @"\" + pillar + @"\");
                         ImageResizingBusinessLogic.DrawThumbnail(file, 185,petType + @"\Desktop\Normal\Medium\" + form + @"\" + pillar + @"\");
                         ImageResizingBusinessLogic.DrawThumbnail(file, 96, petType + @"\Desktop\Normal\Thumb\" + form + @"\" + pillar + @"\");
 
-                        // The Retina sizes are double the Normal desktop sizes: the 185-wide
-                        // medium becomes 370 and the 96-wide thumb becomes 192.
-                        ImageResizingBusinessLogic.DrawThumbnailHalfSize(file, petType + @"\Desktop\Retina\Large\" + form + @"\" + pillar + @"\");
+                        // The Retina sizes are double the Normal desktop sizes: the half-size large
+                        // becomes full size, the 185-wide medium 370 and the 96-wide thumb 192.
+                        ImageResizingBusinessLogic.DrawFullSize(file, petType + @"\Desktop\Retina\Large\" + form + @"\" + pillar + @"\");
                         ImageResizingBusinessLogic.DrawThumbnail(file, 370, petType + @"\Desktop\Retina\Medium\" + form + @"\" + pillar + @"\");
                         ImageResizingBusinessLogic.DrawThumbnail(file, 192, petType + @"\Desktop\Retina\Thumb\" + form + @"\" + pillar + @"\");
 

@@ -64,6 +64,7 @@ namespace CalvaVik.ImageResizer.Tests
                 SavePhoto(Path.Combine(input, "11111.jpg"), 40, 20, ImageFormat.Jpeg);
                 SavePhoto(Path.Combine(input, "99999.bmp"), 40, 20, ImageFormat.Bmp);
                 File.WriteAllText(Path.Combine(input, "notes.txt"), "not a photo");
+                File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(input, "jpg")).FullName, "info"), "not a photo");
 
                 var start = new ProcessStartInfo("mono", "\"" + Path.Combine(programFolder, "ImageResizer.exe") + "\"")
                 {
@@ -84,15 +85,15 @@ namespace CalvaVik.ImageResizer.Tests
                 Assert.Equal(2, output.Split(new[] { "Drawing image: " }, StringSplitOptions.None).Length - 1);
                 Assert.Contains("Missing Sku38100-99999" + Environment.NewLine, output);
                 Assert.Equal(1, output.Split(new[] { "Missing Sku" }, StringSplitOptions.None).Length - 1);
-                Assert.EndsWith("End; 5 files processed" + Environment.NewLine, output);
+                Assert.EndsWith("End; 6 files processed" + Environment.NewLine, output);
 
                 // Under Mono on Linux each C:\Output\... path is one file name in the working folder.
                 var variants = new[]
                 {
-                    Tuple.Create(@"Desktop\Normal\Large", 800, 600),
+                    Tuple.Create(@"Desktop\Normal\Large", 400, 300),
                     Tuple.Create(@"Desktop\Normal\Medium", 185, 138),
                     Tuple.Create(@"Desktop\Normal\Thumb", 96, 72),
-                    Tuple.Create(@"Desktop\Retina\Large", 400, 300),
+                    Tuple.Create(@"Desktop\Retina\Large", 800, 600),
                     Tuple.Create(@"Desktop\Retina\Medium", 370, 277),
                     Tuple.Create(@"Desktop\Retina\Thumb", 192, 144),
                     Tuple.Create(@"Mobile\Normal\Large", 200, 150),
