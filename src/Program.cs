@@ -10,7 +10,6 @@ namespace CalvaVik.ImageResizer
 
     internal class Program
     {
-        // Methods
         private static void Main(string[] args)
         {
             // The folders are created before any drawing so that the output directories already

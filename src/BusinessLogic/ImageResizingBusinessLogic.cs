@@ -5,7 +5,6 @@ namespace CalvaVik.BusinessLogic
 
     public class ImageResizingBusinessLogic
     {
-        // Methods
         public static void DrawFullSize(string file, string path)
         {
             using (var image = Image.FromFile(file))
