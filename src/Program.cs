@@ -20,16 +20,16 @@ namespace CalvaVik.ImageResizer
             // directory. Launching the tool from elsewhere still reads the same Input folder.
             // The program's own folder is taken from the AppDomain: under Mono the process's main
             // module is the runtime, not the program.
-            string currentDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Input");
+            string inputDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Input");
 
             // All subfolders are searched, so photos can be grouped in nested folders under Input.
-            var allFiles = Directory.GetFiles(currentDirectory, "*.*", SearchOption.AllDirectories);
+            var allFiles = Directory.GetFiles(inputDirectory, "*.*", SearchOption.AllDirectories);
             // Codes are gathered here and printed after all drawing is done. Two photos of the
             // same unknown item add the code twice.
             var missingSkuCollection = new Collection<string>();
             // The catalogue is loaded once before the loop. Each photo then needs only an
             // in-memory filter instead of its own query.
-            DataSet petProdcutDescriptions = ProductBusinessLogic.GetAllPetProducts();
+            DataSet petProductDescriptions = ProductBusinessLogic.GetAllPetProducts();
 
             foreach (var file in allFiles)
             {
@@ -49,7 +49,7 @@ namespace CalvaVik.ImageResizer
                     // Single quotes are doubled so that an apostrophe in the file name cannot
                     // break the RowFilter expression. The lookup is an exact match on the "sku"
                     // column of the "Skus" table.
-                    var petTypes = new DataView(petProdcutDescriptions.Tables["Skus"], "sku='" + sku.Replace("'", "''") + "'",
+                    var productRows = new DataView(petProductDescriptions.Tables["Skus"], "sku='" + sku.Replace("'", "''") + "'",
                                                "",
                                                DataViewRowState.CurrentRows);
 
@@ -57,19 +57,19 @@ namespace CalvaVik.ImageResizer
                     var pillar = "";
                     var petType = "";
 
-                    if(petTypes.Count > 0)
+                    if(productRows.Count > 0)
                     {
                         // If the catalogue holds more than one row for a code, only the first row
                         // in the view is used.
-                        petType = petTypes[0]["petType"].ToString();
+                        petType = productRows[0]["petType"].ToString();
 
                         // Only "1" maps to dog. Every other value, including an empty string,
                         // becomes cat.
                         if (petType == "1") petType = "dog";
                         else petType = "cat";
 
-                        form = petTypes[0]["form"].ToString();
-                        pillar = petTypes[0]["pillar"].ToString();
+                        form = productRows[0]["form"].ToString();
+                        pillar = productRows[0]["pillar"].ToString();
 
                         // A code outside 1 to 3 is left as the raw catalogue value, so it becomes
                         // the folder name as it stands.
