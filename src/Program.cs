@@ -35,10 +35,11 @@ namespace CalvaVik.ImageResizer
             {
                 // The match runs on the lowercased extension alone, so a folder named "png" does
                 // not let its other files through, and "JPG" passes because of ToLower.
-                if (Path.GetExtension(file).ToLower().Contains("jpg") ||
-                    Path.GetExtension(file).ToLower().Contains("gif") ||
-                    Path.GetExtension(file).ToLower().Contains("png") ||
-                    Path.GetExtension(file).ToLower().Contains("bmp"))
+                var extension = Path.GetExtension(file).ToLower();
+                if (extension.Contains("jpg") ||
+                    extension.Contains("gif") ||
+                    extension.Contains("png") ||
+                    extension.Contains("bmp"))
                 {
                     // The code is the file name without its folders, whatever the separator, cut
                     // to its first five characters and prefixed with "38100-". For example,
